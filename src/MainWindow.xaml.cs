@@ -1,0 +1,44 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Markup;
+using System.Windows.Threading;
+using System.Diagnostics;
+using System.Windows.Navigation;
+
+
+namespace EF_BookingHelper
+{
+    /// <summary>
+    /// MainWindow.xaml 的交互逻辑
+    /// </summary>
+    public partial class MainWindow : Window
+    {
+        public MainWindow()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// The embedded browser reaches this handler address once sign-in succeeds, so navigation
+        /// here opens the booking window.
+        /// </summary>
+        private void webBrowser1_Navigating(object sender, NavigatingCancelEventArgs e)
+        {
+            if (e.Uri.ToString() == "http://e1.englishtown.com/school/course/currentcourse/handler.aspx")
+            {
+                // The comparison is exact, so any query string or https form of the address will
+                // not match.
+                BookingTab BookingPage = new BookingTab();
+                BookingPage.Show();
+                // Hidden rather than closed, so the application keeps running.
+                this.Hide();
+            }
+        }
+
+        private void btnSuggest_Click(object sender, RoutedEventArgs e)
+        {
+            Process.Start("http://blog.example/archive/2011/10/12/2208099.html");
+        }
+    }
+}
