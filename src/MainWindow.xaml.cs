@@ -25,10 +25,8 @@ namespace EF_BookingHelper
         /// </summary>
         private void webBrowser1_Navigating(object sender, NavigatingCancelEventArgs e)
         {
-            if (e.Uri.ToString() == "http://e1.englishtown.com/school/course/currentcourse/handler.aspx")
+            if (e.Uri.Host + e.Uri.AbsolutePath == "e1.englishtown.com/school/course/currentcourse/handler.aspx")
             {
-                // The comparison is exact, so any query string or https form of the address will
-                // not match.
                 BookingTab BookingPage = new BookingTab();
                 BookingPage.Show();
                 // Hidden rather than closed, so the application keeps running.
