@@ -25,6 +25,7 @@ namespace EF_BookingHelper
             // Today's tab is built here; the other thirteen days are added on a background thread
             // so the window appears first.
             Thread persons = new Thread(Booking);
+            persons.IsBackground = true;
             persons.Start();
         }
 

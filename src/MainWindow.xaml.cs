@@ -29,8 +29,10 @@ namespace EF_BookingHelper
             {
                 BookingTab BookingPage = new BookingTab();
                 BookingPage.Show();
-                // Hidden rather than closed, so the application keeps running.
+                // Hidden rather than closed, so the application keeps running; closed with the booking
+                // window, so the application then shuts down.
                 this.Hide();
+                BookingPage.Closed += delegate { this.Close(); };
             }
         }
 
