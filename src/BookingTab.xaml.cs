@@ -24,9 +24,9 @@ namespace EF_BookingHelper
             this.webBrowser1.Source = new Uri("http://e1.englishtown.com/school/oboe2/classbooking/" + DateString);
             // Today's tab is built here; the other thirteen days are added on a background thread
             // so the window appears first.
-            Thread persons = new Thread(Booking);
-            persons.IsBackground = true;
-            persons.Start();
+            Thread tabThread = new Thread(Booking);
+            tabThread.IsBackground = true;
+            tabThread.Start();
         }
 
         private String GetDateString(int TabIndex)
